@@ -69,6 +69,7 @@ namespace PhotoSlim
         private void purchaseButton_Click(object sender, EventArgs e)
         {
             this.License.OpenWebShop();
+            this.purchaseDetectTimer.Start();
         }
 
         private void purchaseDetectTimer_Tick(object sender, EventArgs e)

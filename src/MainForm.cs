@@ -253,7 +253,7 @@ namespace PhotoSlim
 		private void OpenDestinationFolder() {
 			IDestinationFolder destFolder = DestinationFolderSource.Instance.FolderList[destinationComboBox.SelectedIndex];
 			destFolder.AssureExists();
-			Process.Start(destFolder.FullPath);
+			Util.Open(destFolder.FullPath);
 		}
 		
 		void dropBox2_DragEnter(object sender, DragEventArgs e)

@@ -10,6 +10,8 @@ namespace PhotoSlim {
 		public bool CouldNotCheck { get; set; }
 	}
 	
+	public delegate void ShowUpdateCheckMessageAction(UpdateCheckResult ucr);
+	
 	public class ServerConnector {
 		private const string SERVER_URL = "http://updates.example";
 		
