@@ -22,7 +22,8 @@ namespace PhotoSlim
 			outputFormatComboBox.Items.AddRange(OutputFormatFactory.FORMAT_NAMES);
 			maxWidthUpDown.Value = UserSettings.Default.MaxWidth;
 			maxHeightUpDown.Value = UserSettings.Default.MaxHeight;
-			outputFormatComboBox.SelectedItem = UserSettings.Default.OutputFormat;
+			// Mono saves a setting left at its default as empty, which the factory reads as JPEG, the first.
+			outputFormatComboBox.SelectedIndex = Math.Max(0, Array.IndexOf(OutputFormatFactory.FORMAT_NAMES, UserSettings.Default.OutputFormat));
 			jpegQualityUpDown.Value = UserSettings.Default.JpegQuality;
 			floatOnTopCheckBox.Checked = UserSettings.Default.FloatOnTop;
 			checkForUpdatesCheckBox.Checked = UserSettings.Default.CheckForUpdates;
