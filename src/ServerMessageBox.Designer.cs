@@ -63,7 +63,7 @@ namespace PhotoSlim {
 			this.MinimizeBox = false;
 			this.Name = "ServerMessageBox";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = global::PhotoSlim.Properties.Resources.ProductName;
 			this.ResumeLayout(false);
 		}
