@@ -33,8 +33,9 @@ namespace PhotoSlim.Stubs
 		}
 		
 		/// <summary>
-		/// Listens on the port, on this machine, in a background thread. With http_proxy pointing
-		/// at the port, the requests for http://updates.example arrive here.
+		/// Listens on the port in a background thread. With http_proxy pointing at 127.0.0.1 and
+		/// the port, the requests for http://updates.example arrive here; as they name that host,
+		/// the prefix takes any host, which makes Mono listen on all of this machine's addresses.
 		/// </summary>
 		public HttpListener Start(int port) {
 			HttpListener listener = new HttpListener();
