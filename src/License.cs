@@ -94,10 +94,11 @@ namespace PhotoSlim
 		/// </summary>
 		public Price RequestPrice() {
 			XmlDocument doc = RequestXml("/price?lang=" + CultureInfo.CurrentCulture.TwoLetterISOLanguageName);
-			if (doc == null || GetText(doc, "/Response/Amount") == null) {
+			string amount = doc == null ? null : GetText(doc, "/Response/Amount");
+			if (amount == null) {
 				return null;
 			}
-			return new Price(GetText(doc, "/Response/Amount"), GetText(doc, "/Response/Currency"));
+			return new Price(amount, GetText(doc, "/Response/Currency"));
 		}
 		
 		public void OpenWebShop() {
