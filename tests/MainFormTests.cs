@@ -35,11 +35,15 @@ namespace PhotoSlim.Tests
 		/// Drops the files on the drop area and waits for the batch; returns the warnings shown.
 		/// </summary>
 		public static List<string> Drop(MainForm form, params string[] paths) {
-			DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
 			return AnswerDialogs(() => {
-				Call(form, "dropBox2_DragDrop", form, drop);
+				StartDrop(form, paths);
 				WaitFor(() => !Field<bool>(form, "running"));
 			}, CloseAny);
+		}
+		
+		static void StartDrop(MainForm form, params string[] paths) {
+			DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+			Call(form, "dropBox2_DragDrop", form, drop);
 		}
 		
 		static string Output(int folderIndex, string name) {
@@ -95,8 +99,7 @@ namespace PhotoSlim.Tests
 				MakePicture(dropped, i + ".png", 2000, 2000, ImageFormat.Png);
 			}
 			MainForm form = StartMainForm();
-			DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dropped }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
-			Call(form, "dropBox2_DragDrop", form, drop);
+			StartDrop(form, dropped);
 			Call(form, "CancelButtonClick", form, EventArgs.Empty);
 			WaitFor(() => !Field<bool>(form, "running"));
 			Assert.Single(Directory.GetFiles(Output(0, "")));
