@@ -24,6 +24,7 @@ namespace PhotoSlim
 				
 		private bool running;
 		private volatile bool cancelRequest;
+		private bool closeRequest;
 		private ServerConnector serverConnector;
 		private License license;
 		private OutputFormatFactory outputFormatFactory = new OutputFormatFactory();
@@ -383,6 +384,9 @@ namespace PhotoSlim
 	               		txt += string.Join("\n", errorList.ToArray());
 	               		MessageBox.Show(txt, Properties.Resources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             		}
+            		if (closeRequest) {
+            			Close();
+            		}
             	}));
 		}
 		
@@ -491,6 +495,14 @@ namespace PhotoSlim
 		
 		void MainFormFormClosing(object sender, FormClosingEventArgs e)
 		{
+			// The worker still updates this window, so a running batch stops after the current
+			// file and closes the window then.
+			if (running) {
+				cancelRequest = true;
+				closeRequest = true;
+				e.Cancel = true;
+				return;
+			}
 			try {
 				UserSettings.Default.WindowPosX = Location.X;
 				UserSettings.Default.WindowPosY = Location.Y;

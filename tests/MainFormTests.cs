@@ -93,7 +93,7 @@ namespace PhotoSlim.Tests
 		}
 		
 		[Fact]
-		public void CancelStopsTheBatchAfterTheCurrentFile() {
+		public void CancelOrClosingStopsTheBatchAfterTheCurrentFile() {
 			string dropped = Path.Combine(Home, "batch");
 			for (int i = 0; i < 5; i++) {
 				MakePicture(dropped, i + ".png", 2000, 2000, ImageFormat.Png);
@@ -103,7 +103,12 @@ namespace PhotoSlim.Tests
 			Call(form, "CancelButtonClick", form, EventArgs.Empty);
 			WaitFor(() => !Field<bool>(form, "running"));
 			Assert.Single(Directory.GetFiles(Output(0, "")));
+			
+			StartDrop(form, dropped);
 			form.Close();
+			Assert.False(form.IsDisposed);
+			WaitFor(() => form.IsDisposed);
+			Assert.Equal(2, Directory.GetFiles(Output(0, "")).Length);
 		}
 		
 		[Fact]
