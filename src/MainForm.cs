@@ -220,7 +220,9 @@ namespace PhotoSlim
 				    !UserSettings.Default.SuppressLastUpdateCheckMessage) {	// OR show it again to user because he has NOT chosen to suppress the message anymore
 					// The dialog must be shown on the UI thread, so it is marshalled there from
 					// the update-check thread.
-					this.Invoke(new ShowUpdateCheckMessageAction(ShowUpdateCheckMessage), ucr);
+					try {
+						this.Invoke(new ShowUpdateCheckMessageAction(ShowUpdateCheckMessage), ucr);
+					} catch (InvalidOperationException) {} // the window was closed meanwhile; the message comes at the next start
 				}
 			}
 		}

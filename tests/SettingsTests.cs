@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using PhotoSlim.DestinationFolder;
 using Xunit;
@@ -93,8 +94,13 @@ namespace PhotoSlim.Tests
 			}
 			using (StartServer("3.0")) {
 				Assert.Contains("Version 3.0 is available.", check(false).Single());
+				form.Close();
+				Exception thrown = null;
+				Thread thread = new Thread(() => { try { Call(form, "MakeUpdateCheckThreadStart"); } catch (Exception e) { thrown = e; } });
+				thread.Start();
+				thread.Join();
+				Assert.Null(thrown);
 			}
-			form.Close();
 		}
 		
 		[Fact]
