@@ -208,8 +208,8 @@ namespace PhotoSlim
 			string lastUpdateCheckMessage = UserSettings.Default.LastUpdateCheckMessage;
 			// The old message is kept in a local so the check below still compares against the
 			// previous value after the setting is overwritten. A new message also clears the
-			// earlier suppression.
-			if (lastUpdateCheckMessage != ucr.Message) {
+			// earlier suppression; a failed check changes neither.
+			if (!ucr.CouldNotCheck && lastUpdateCheckMessage != ucr.Message) {
 				UserSettings.Default.LastUpdateCheckMessage = ucr.Message;
 				UserSettings.Default.SuppressLastUpdateCheckMessage = false;
 				UserSettings.Default.Save();

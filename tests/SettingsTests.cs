@@ -92,6 +92,10 @@ namespace PhotoSlim.Tests
 				Assert.Single(check(true));
 				Assert.Empty(check(false));
 			}
+			Assert.Empty(check(false));
+			using (StartServer("2.0")) {
+				Assert.Empty(check(false));
+			}
 			using (StartServer("3.0")) {
 				Assert.Contains("Version 3.0 is available.", check(false).Single());
 				form.Close();
