@@ -105,7 +105,12 @@ namespace PhotoSlim
 			
 			int offset_x = 2;
 			int offset_y = 2;
-			foreach (Bitmap thumb in thumbnailList) {
+			// The worker thread adds to the list meanwhile, so the loop runs over a copy.
+			Bitmap[] thumbnails;
+			lock (thumbnailList) {
+				thumbnails = thumbnailList.ToArray();
+			}
+			foreach (Bitmap thumb in thumbnails) {
 				e.Graphics.FillRectangle(whiteBrush, offset_x - 2, offset_y - 2, thumb.Width + 4, thumb.Height + 4);
 				e.Graphics.DrawImageUnscaled(thumb, new Point(offset_x, offset_y));
 				// The semi-transparent white overlay fades the thumbnails so the drop text stays
@@ -427,7 +432,9 @@ namespace PhotoSlim
 					thumbBitmap = ResizeBitmap(resizedBitmap, THUMBNAIL_WIDTH, (int) (THUMBNAIL_WIDTH / ((float)resizedBitmap.Width / resizedBitmap.Height)));
 					resizedBitmap.Dispose();
 				}
-				thumbnailList.Add(thumbBitmap);
+				lock (thumbnailList) {
+					thumbnailList.Add(thumbBitmap);
+				}
 			}
 		}
 		

@@ -93,6 +93,28 @@ namespace PhotoSlim.Tests
 		}
 		
 		[Fact]
+		public void TheDropAreaRepaintsWhileTheBatchAddsThumbnails() {
+			string dropped = Path.Combine(Home, "many");
+			for (int i = 0; i < 40; i++) {
+				MakePicture(dropped, i + ".png", 400, 300, ImageFormat.Png);
+			}
+			Exception thrown = null;
+			System.Threading.ThreadExceptionEventHandler paintFailed = (sender, e) => thrown = e.Exception;
+			Application.ThreadException += paintFailed;
+			MainForm form = StartMainForm();
+			for (int drop = 0; drop < 3 && thrown == null; drop++) {
+				StartDrop(form, dropped);
+				while (Field<bool>(form, "running")) {
+					Field<Control>(form, "dropBox2").Refresh();
+					Application.DoEvents();
+				}
+			}
+			Application.ThreadException -= paintFailed;
+			form.Close();
+			Assert.Null(thrown);
+		}
+		
+		[Fact]
 		public void CancelOrClosingStopsTheBatchAfterTheCurrentFile() {
 			string dropped = Path.Combine(Home, "batch");
 			for (int i = 0; i < 5; i++) {
