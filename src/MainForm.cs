@@ -80,6 +80,7 @@ namespace PhotoSlim
 			// The pen is centred on the path, so half of its 4 px width lies outside. A 3 px inset
 			// keeps the stroke inside the control.
 			DrawRoundRect(e.Graphics, pen, 3, 3, c.Width-6, c.Height-6, 15);
+			pen.Dispose();
 		}
 		
 		void DropBoxResize(object sender, EventArgs e)
@@ -135,6 +136,11 @@ namespace PhotoSlim
 			                      font, brush,
 			                      new RectangleF(5, 5, c.Width-10, c.Height-10),
 			                      STRING_FORMAT_CENTER_MIDDLE);
+			font.Dispose();
+			pen.Dispose();
+			brush.Dispose();
+			whiteBrush.Dispose();
+			whiteOpacityBrush.Dispose();
 		}
 		
 		void MainForm_Load(object sender, EventArgs e)

@@ -35,8 +35,8 @@ namespace PhotoSlim {
 				
 				XmlNode messageNode = doc.SelectSingleNode("/Response/Message");		
 				if(messageNode != null) {
-					// InnerXml keeps child markup as text, not just the plain text.
-					result.Message = messageNode.InnerXml;
+					// InnerText gives the plain text: entities decoded, the tags of child elements dropped.
+					result.Message = messageNode.InnerText;
 				}
 				
 				// Message stays null when the node is missing, and an empty element gives an empty
