@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using System.Diagnostics;
 using PhotoSlim.DestinationFolder;
 using PhotoSlim.OutputFormat;
 using PhotoSlim.Loader;
@@ -416,7 +415,7 @@ namespace PhotoSlim
 					if (outputFormat.GetFileExtension().Equals(inputFile.Extension)) {
 						// Overwrite is off, so an existing target makes Copy throw and the file
 						// ends up in the error list.
-						System.IO.File.Copy(inputFile.FullName, destFile.FullName, false);
+						File.Copy(inputFile.FullName, destFile.FullName, false);
 					} else { // convert file to new format
 						outputFormat.SaveBitmap(origBitmap, destFile.FullName);
 					}
@@ -462,7 +461,7 @@ namespace PhotoSlim
 		private Bitmap ResizeBitmap(Bitmap b, int nWidth, int nHeight)
 		{
 		    Bitmap result = new Bitmap(nWidth,nHeight);
-		    using (Graphics g = Graphics.FromImage((Image)result)) {
+		    using (Graphics g = Graphics.FromImage(result)) {
 		        g.DrawImage(b,0,0,nWidth,nHeight);
 		    }
 		    return result;
