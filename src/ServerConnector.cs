@@ -50,8 +50,7 @@ namespace PhotoSlim {
 		}
 		
 		private string GetVersionString() {
-			Version v = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-			return v.ToString();			
+			return Assembly.GetExecutingAssembly().GetName().Version.ToString();
 		}
 	}
 }
