@@ -1,4 +1,3 @@
-using System.Threading;
 namespace PhotoSlim
 {
     partial class LicenseForm
